@@ -46,6 +46,8 @@ public static class Program
 		if (level == "mainScene")
 		{
 			root.AddComponent<micHandler>();
+			root.AddComponent<JSUseExample>();
+			root.AddComponent<PlayService>();
 		}
 		else
 		{
@@ -71,9 +73,8 @@ public static class Program
 	}
 
 	/// <summary>
-	/// Runs one frame with the input of one line: "began X Y", "moved X Y" or "ended X Y" (a touch
-	/// in screen pixels, y up), "escape", "mic A" (the microphone hears loudness A, else silence)
-	/// or a blank line. Returns the scene and the sprites that show; opens a level loaded.
+	/// Runs one frame with the input of one line (the README lists them) and returns the scene and
+	/// the sprites that show. A level loaded in the frame opens after it.
 	/// </summary>
 	public static string Frame(string line)
 	{
@@ -95,9 +96,13 @@ public static class Program
 					heard[i] = i % 2 == 0 ? Number(words[1]) : -Number(words[1]);
 				}
 				break;
+			case "click":
+				GUI.click = new Vector2(Number(words[1]), Number(words[2]));
+				break;
 		}
 		Microphone.Hear(heard);
 		root.SendMessage("Update");
+		root.SendMessage("OnGUI");
 		string shown = scene;
 		foreach (KeyValuePair<string, SpriteRenderer> sprite in sprites)
 		{
@@ -108,6 +113,7 @@ public static class Program
 		}
 		Input.touches = new Touch[0];
 		Input.keys.Clear();
+		GUI.click = null;
 		if (Application.levelToLoad != null)
 		{
 			Load(Application.levelToLoad);

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -106,5 +108,19 @@ public class SceneTests
 		Assert.Equal("mouthAnim1 _1_1", Program.Frame("mic 0.3"));
 		Assert.Equal("mouthAnim1 _1_1", Program.Frame("escape"));
 		Assert.Equal("mouthAnim1", Program.scene);
+	}
+
+	[Fact]
+	public void ConnectButtonSignsThePlayerIn()
+	{
+		Program.Load("mainScene");
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
+		Program.Frame("click 20 80");
+		Assert.Equal("Player Connected Event received\n", log.ToString());
+		Program.Frame("click 5 80");
+		Assert.Equal("Player Connected Event received\n", log.ToString());
+		Program.root.SendMessage("PlayerDisconected");
+		Assert.Equal("Player Connected Event received\nPlayer Disconected Event received\n", log.ToString());
 	}
 }
