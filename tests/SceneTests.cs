@@ -79,10 +79,14 @@ public class SceneTests
 		Assert.Equal("mouthAnim1 _1_2", Program.Frame("mic 0.05"));
 		Program.Load("mouthAnim1");
 		Program.Frame("");
-		Program.Frame("mic 0.3");
-		Program.Frame("mic 0.3");
-		Assert.Equal("mouthAnim1 _1_7", Program.Frame("mic 0.3"));
-		Assert.Equal("mouthAnim1 _1_8", Program.Frame("mic 0.3"));
+		Program.Frame("mic 0.27");
+		Program.Frame("mic 0.27");
+		Program.Frame("mic 0.27");
+		Assert.Equal("mouthAnim1 _1_7", Program.Frame("mic 0.27"));
+		Program.Frame("mic 0.28");
+		Program.Frame("mic 0.28");
+		Program.Frame("mic 0.28");
+		Assert.Equal("mouthAnim1 _1_8", Program.Frame("mic 0.28"));
 	}
 
 	[Fact]
