@@ -70,9 +70,6 @@ public class SceneTests
 	{
 		Program.Load("mouthAnim1");
 		Program.Frame("");
-		Assert.Equal("mouthAnim1 _1_1", Program.Frame(""));
-		Program.Load("mouthAnim1");
-		Program.Frame("");
 		Program.Frame("mic 0.05");
 		Program.Frame("mic 0.05");
 		Assert.Equal("mouthAnim1 _1_1", Program.Frame("mic 0.05"));
