@@ -164,18 +164,21 @@ public class micHandler1 : MonoBehaviour
 				}
 			}
 		}
-		// Any finished touch or the back key shows the loading sprite and returns to mainScene.
+		// Any finished touch or the back key shows the loading sprite, ends the recording and returns to
+		// mainScene.
 		for (touchIndex = 0; touchIndex < Input.touchCount; ++touchIndex)
 		{
 			if (Input.GetTouch(touchIndex).phase == TouchPhase.Ended)
 			{
 				showRespectiveMouthOrSelection(9);
+				Microphone.End((string)deviceName);
 				Application.LoadLevel("mainScene");
 			}
 		}
 		if (Input.GetKey(KeyCode.Escape))
 		{
 			showRespectiveMouthOrSelection(9);
+			Microphone.End((string)deviceName);
 			Application.LoadLevel("mainScene");
 		}
 	}

@@ -127,6 +127,15 @@ namespace UnityEngine
 			return deviceName == recordingDevice ? position : 0;
 		}
 
+		public static void End(string deviceName)
+		{
+			if (deviceName == recordingDevice)
+			{
+				recordingDevice = null;
+				recording = null;
+			}
+		}
+
 		/// <summary>
 		/// Host handle: the recording device hears these samples. A looping clip wraps round, any
 		/// other stops at its end.

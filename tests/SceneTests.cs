@@ -93,10 +93,12 @@ public class SceneTests
 		Program.Frame("");
 		Assert.Equal("mouthAnim1 loading", Program.Frame("ended 400 240"));
 		Assert.Equal("mainScene", Program.scene);
+		Assert.Equal(0, Microphone.GetPosition("Microphone"));
 		Program.Load("mouthAnim1");
 		Program.Frame("");
 		Assert.Equal("mouthAnim1 loading", Program.Frame("escape"));
 		Assert.Equal("mainScene", Program.scene);
+		Assert.Equal(0, Microphone.GetPosition("Microphone"));
 	}
 
 	[Fact]
