@@ -85,11 +85,9 @@ public class micHandler1 : MonoBehaviour
 		audiooo.clip.GetData(data, readPosition);
 		level = 0;
 		int sampleIndex = 0;
-		float[] samples = data;
-		int sampleCount = samples.Length;
-		while (sampleIndex < sampleCount)
+		while (sampleIndex < data.Length)
 		{
-			level += Mathf.Abs(samples[sampleIndex]);
+			level += Mathf.Abs(data[sampleIndex]);
 			++sampleIndex;
 		}
 		// Mean absolute sample scaled by ten, for example a mean of 0.05 gives 0.5.
@@ -104,14 +102,12 @@ public class micHandler1 : MonoBehaviour
 		}
 		float average = 0;
 		int sumIndex = 0;
-		float[] sums = sumArray;
-		int sumCount = sums.Length;
-		while (sumIndex < sumCount)
+		while (sumIndex < sumArray.Length)
 		{
-			average += sums[sumIndex];
+			average += sumArray[sumIndex];
 			++sumIndex;
 		}
-		average /= sumArraySize * 1F;
+		average /= sumArraySize;
 		// Thresholds step by 0.162 from 0.39 to 1.2, then 2.75. An average of 0.5 shows frame 2,
 		// and 2.75 or above shows frame 8.
 		if (average < 0.39F)
